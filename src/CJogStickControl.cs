@@ -540,6 +540,8 @@ namespace JogStick
         {
             Position = position;
             State = state;
+            JogStickPositionValue = position;
+            JogStickState = state;
         }
         public JogStickPositionValue JogStickPositionValue { get; private set; }
         public JogStickState JogStickState { get; private set; }
