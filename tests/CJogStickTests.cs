@@ -48,13 +48,19 @@ namespace JogStick.Tests
                 .Invoke(label, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
         }
 
-        void AssertLast(JogStickPositionValue position, JogStickState state)
+        // Checks the last event's position, and that its properties carry the same as its fields.
+        JogStickPositionEventArgs AssertLastAt(JogStickPositionValue position)
         {
             JogStickPositionEventArgs last = events[events.Count - 1];
             Assert.Equal(position, last.Position);
-            Assert.Equal(state, last.State);
             Assert.Equal(position, last.JogStickPositionValue);
-            Assert.Equal(state, last.JogStickState);
+            Assert.Equal(last.State, last.JogStickState);
+            return last;
+        }
+
+        void AssertLast(JogStickPositionValue position, JogStickState state)
+        {
+            Assert.Equal(state, AssertLastAt(position).State);
         }
 
         [Fact]
@@ -120,13 +126,10 @@ namespace JogStick.Tests
             foreach (var label in labels)
             {
                 RaiseOn(LabelNamed(label.Key), "OnMouseDown");
-                Assert.Equal(label.Value, events[events.Count - 1].Position);
-                Assert.Equal(label.Value, events[events.Count - 1].JogStickPositionValue);
+                AssertLastAt(label.Value);
                 RaiseOn(LabelNamed(label.Key), "OnMouseUp");
-                Assert.Equal(JogStickPositionValue.Centered, events[events.Count - 1].Position);
-                Assert.Equal(JogStickPositionValue.Centered, events[events.Count - 1].JogStickPositionValue);
+                AssertLastAt(JogStickPositionValue.Centered);
             }
-            Assert.All(events, e => Assert.Equal(e.State, e.JogStickState));
         }
 
         [Fact]
