@@ -119,7 +119,9 @@ namespace JogStick
             path.AddEllipse((Width - ButtonRadius) / 2, (Height - ButtonRadius) / 2, ButtonRadius, ButtonRadius);
             // Determine if the button's ellipse contains the current mouse coordinates
             // if so it has been clicked!
-            if (!path.IsVisible(e.Location))
+            bool clicked = path.IsVisible(e.Location);
+            path.Dispose();
+            if (!clicked)
                 return;
             // Set mouseDown, so we know we are moving it
             MouseDownPos = e.Location;
@@ -248,12 +250,14 @@ namespace JogStick
             Rectangle clip = new Rectangle(this.Width / 2 - ControlRadius / 2 - 4, this.Height / 2 - ControlRadius / 2 - 4, ControlRadius + 4, ControlRadius + 4);
             // Render the whole rendition on the users graphics display
             displayGraphics.DrawImageUnscaled(img, clip);
-            // Dispose of image rendition
+            // Dispose of image rendition and the Graphics that drew it
+            graphics.Dispose();
             img.Dispose();
             // Draw the labels
             DrawLabels(graphics);
             // Clean up non-required brushes and pens
             BrushesAndPens(false);
+            path.Dispose();
         }
 
         private void DrawLabels(Graphics g)
