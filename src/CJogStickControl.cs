@@ -408,7 +408,7 @@ namespace JogStick
             // Clicking a label moves the knob straight to that side's limit, using the same
             // offsets as CheckMousePosition, and raises the position event at once with the
             // current state.
-            if ((sender as Label).Name == "lblRight")
+            if (btn.Name == "lblRight")
             {
                 MouseCurrPos.X = MouseDownPos.X + ((ControlRadius - ButtonRadius) / 2) + 1;
                 JoyStickPositionEvent(JogStickPositionValue.PositionRight, state);
