@@ -205,8 +205,8 @@ namespace JogStick
             // fields being set elsewhere. Example at the default 84 px width and LabelWidth 24:
             // ControlRadius = 84 - (48 + 2) - 5 = 29, and ButtonRadius = 29 * 65 / 100 = 18 after
             // truncation.
-            ControlRadius = (Width) - ((LabelWidth * 2) + 2) - 5;
-            ButtonRadius = (int)(((double)ControlRadius * (double)ButtonRatio) / (double)100);
+            ControlRadius = Width - ((LabelWidth * 2) + 2) - 5;
+            ButtonRadius = (int)((double)ControlRadius * ButtonRatio / 100);
 
             DrawJogStick(e.Graphics);
         }
