@@ -47,11 +47,7 @@ namespace JogStick
         bool showLines = true;
         int labelWidth = 24;
         int labelHeight = 15;
-        /// <summary>
-        /// Left without an initializer, so it starts at the enum's zero value, XPlus, matching the
-        /// remark on the class.
-        /// </summary>
-        public JogStickLabelSelection labelRight;
+        public JogStickLabelSelection labelRight = JogStickLabelSelection.XPlus;
         public JogStickLabelSelection labelLeft = JogStickLabelSelection.XMinus;
         public JogStickLabelSelection labelTop = JogStickLabelSelection.YPlus;
         public JogStickLabelSelection lableBottom = JogStickLabelSelection.YMinus;
